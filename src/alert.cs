@@ -8,7 +8,7 @@ public class alert : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-	
+		Invoke ("chaseoff", 4);
 	}
 	
 	// Update is called once per frame
@@ -19,7 +19,6 @@ public class alert : MonoBehaviour {
 			ch = 2;
 			alt_on();
 		}
-		Invoke ("chaseoff", 4);
 
 	}
 

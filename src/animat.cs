@@ -23,13 +23,11 @@ public class animat : MonoBehaviour
 
 		void Start ()
 		{
-	
+				Invoke ("c3", 2);
 		}
 	
 		// Update is called once per frame
 		void Update ()
 		{
-				// Queued each frame, so c3 first runs two seconds after start.
-				Invoke ("c3", 2);
 		}
 }

@@ -5,13 +5,11 @@ public class cameras : MonoBehaviour {
 	public GameObject cam2;
 	// Use this for initialization
 	void Start () {
-	
+		Invoke ("camoff", 2.0f);
 	}
 	
 	// Update is called once per frame
 	void Update () {
-		// This runs every frame, so camoff keeps firing two seconds after each frame.
-		Invoke ("camoff", 2.0f);
 	}
 
 	void camoff(){

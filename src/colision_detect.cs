@@ -12,7 +12,7 @@ public class colision_detect : MonoBehaviour {
 	public GameObject crim;
 	public GameObject busted;
 	/// <summary>
-	/// Static, so the count is shared by every instance and nothing here resets it.
+	/// Static, so the count is shared by every instance and only restars resets it.
 	/// </summary>
 	public static int Count=0;
 	/// <summary>
@@ -38,7 +38,7 @@ public class colision_detect : MonoBehaviour {
 
 	void passes () {
 		StartCoroutine (showAds ());
-		// Mutes all audio globally, and nothing here restores it.
+		// Mutes all audio globally until restars restores it.
 		AudioListener.volume = 0;
 		panels.SetActive (true);
 	}

@@ -21,6 +21,8 @@ public class enemy : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
+		// Past the last waypoint the car stays where it stopped.
+		if (c == target.Length) return;
 		if(c==0){
 			targetPosition = target[c].position;}
 

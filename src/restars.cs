@@ -9,8 +9,13 @@ public class restars : MonoBehaviour {
 	public GameObject cmdss1;
 
 	public void rest(){
-		// Time scale persists across scene loads, so a paused round would restart frozen.
+		// Time scale, volume and the statics persist across scene loads, so a paused, passed or failed round
+		// would restart frozen, silent and past its hit and crash counts.
 		Time.timeScale = 1;
+		AudioListener.volume = 1;
+		colision_detect.Count = 0;
+		crashed_detect.a1 = 0;
+		ExampleClass.Speed = 12f;
 		mains.SetActive (false);
 		c1.SetActive (false);
 		pass.SetActive (false);
