@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class crashed_detect : MonoBehaviour {
 
-	public static int a1 = 0;
+	public static int crashes = 0;
 	public GameObject a;
 	public GameObject im1;
 	public GameObject im2;
@@ -22,37 +22,37 @@ public class crashed_detect : MonoBehaviour {
 
 	}
 	/// <summary>
-	/// The checks read a1 before it is incremented: hit 2 hides im1, hit 3 hides im2, hit 5 hides
+	/// The checks read crashes before it is incremented: hit 2 hides im1, hit 3 hides im2, hit 5 hides
 	/// im3, and hit 7 starts the fire with fail 3s later.
 	/// </summary>
 	void OnCollisionEnter (Collision col){
 		
 		if (col.gameObject.name == "PoliceCar (1)") {
-			if (a1 == 1) {
+			if (crashes == 1) {
 				im1.SetActive (false);
 				Invoke ("dely", 2f);
 			}
 
-			if (a1 == 2) {
+			if (crashes == 2) {
 				im2.SetActive (false);
 				Invoke ("dely", 2f);
 
 			}
-			if (a1 == 4) {
+			if (crashes == 4) {
 				im3.SetActive (false);
 				sm.SetActive (true);
 				Invoke ("dely", 2f);
 			}
-			if (a1 == 6) {
+			if (crashes == 6) {
 				AudioListener.volume = 0;
 				fire.SetActive (true);
 				controls.SetActive (false);
 
 				Invoke ("fires", 3f);
 			}
-			a1++;
+			crashes++;
 			// a shows on the first five hits only, and every hit hides it three seconds later.
-			if (a1 <= 5) {
+			if (crashes <= 5) {
 				a.SetActive (true);
 				
 			}

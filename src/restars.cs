@@ -14,7 +14,7 @@ public class restars : MonoBehaviour {
 		Time.timeScale = 1;
 		AudioListener.volume = 1;
 		colision_detect.Count = 0;
-		crashed_detect.a1 = 0;
+		crashed_detect.crashes = 0;
 		ExampleClass.Speed = 12f;
 		mains.SetActive (false);
 		c1.SetActive (false);
