@@ -96,61 +96,61 @@ public class colision_detect : MonoBehaviour {
 					if (map_animation.level == 1) {
 						PlayerPrefs.SetInt ("lock",map_animation.level);
 						PlayerPrefs.Save ();
-						int a = PlayerPrefs.GetInt ("lock");
-						Debug.Log ("asdsdadasdasdasdasdasdasdasdasdasd" +a);
+						int saved = PlayerPrefs.GetInt ("lock");
+						Debug.Log ("asdsdadasdasdasdasdasdasdasdasdasd" +saved);
 					}
 
 					if (map_animation.level == 2) {
 						PlayerPrefs.SetInt ("lock",map_animation.level);
 						PlayerPrefs.Save ();
-						int a = PlayerPrefs.GetInt ("lock");
-						Debug.Log ("asdsdadasdasdasdasdasdasdasdasdasd" +a);
+						int saved = PlayerPrefs.GetInt ("lock");
+						Debug.Log ("asdsdadasdasdasdasdasdasdasdasdasd" +saved);
 					}
 
 					if (map_animation.level == 3) {
 						PlayerPrefs.SetInt ("lock",map_animation.level);
 						PlayerPrefs.Save ();
-						int a = PlayerPrefs.GetInt ("lock");
-						Debug.Log ("asdsdadasdasdasdasdasdasdasdasdasd" +a);
+						int saved = PlayerPrefs.GetInt ("lock");
+						Debug.Log ("asdsdadasdasdasdasdasdasdasdasdasd" +saved);
 					}
 					if (map_animation.level == 4) {
 						PlayerPrefs.SetInt ("lock",map_animation.level);
 						PlayerPrefs.Save ();
-						int a = PlayerPrefs.GetInt ("lock");
-						Debug.Log ("asdsdadasdasdasdasdasdasdasdasdasd" +a);
+						int saved = PlayerPrefs.GetInt ("lock");
+						Debug.Log ("asdsdadasdasdasdasdasdasdasdasdasd" +saved);
 					}
 
 					if (map_animation.level == 5) {
 						PlayerPrefs.SetInt ("lock",map_animation.level);
 						PlayerPrefs.Save ();
-						int a = PlayerPrefs.GetInt ("lock");
-						Debug.Log ("asdsdadasdasdasdasdasdasdasdasdasd" +a);
+						int saved = PlayerPrefs.GetInt ("lock");
+						Debug.Log ("asdsdadasdasdasdasdasdasdasdasdasd" +saved);
 					}
 
 					if (map_animation.level == 6) {
 						PlayerPrefs.SetInt ("lock",map_animation.level);
 						PlayerPrefs.Save ();
-						int a = PlayerPrefs.GetInt ("lock");
-						Debug.Log ("asdsdadasdasdasdasdasdasdasdasdasd" +a);
+						int saved = PlayerPrefs.GetInt ("lock");
+						Debug.Log ("asdsdadasdasdasdasdasdasdasdasdasd" +saved);
 					}
 					if (map_animation.level == 7) {
 						PlayerPrefs.SetInt ("lock",map_animation.level);
 						PlayerPrefs.Save ();
-						int a = PlayerPrefs.GetInt ("lock");
-						Debug.Log ("asdsdadasdasdasdasdasdasdasdasdasd" +a);
+						int saved = PlayerPrefs.GetInt ("lock");
+						Debug.Log ("asdsdadasdasdasdasdasdasdasdasdasd" +saved);
 					}
 
 					if (map_animation.level == 8) {
 						PlayerPrefs.SetInt ("lock",map_animation.level);
 						PlayerPrefs.Save ();
-						int a = PlayerPrefs.GetInt ("lock");
-						Debug.Log ("asdsdadasdasdasdasdasdasdasdasdasd" +a);
+						int saved = PlayerPrefs.GetInt ("lock");
+						Debug.Log ("asdsdadasdasdasdasdasdasdasdasdasd" +saved);
 					}
 					if (map_animation.level == 9) {
 						PlayerPrefs.SetInt ("lock",map_animation.level);
 						PlayerPrefs.Save ();
-						int a = PlayerPrefs.GetInt ("lock");
-						Debug.Log ("asdsdadasdasdasdasdasdasdasdasdasd" +a);
+						int saved = PlayerPrefs.GetInt ("lock");
+						Debug.Log ("asdsdadasdasdasdasdasdasdasdasdasd" +saved);
 					}
 
 

@@ -16,8 +16,8 @@ public class distance : MonoBehaviour {
 	void Update () {
 		double dist = Vector3.Distance (other.position, transform.position);
 		// Rounded to one decimal only for display; the value is in scene units.
-		double a = System.Math.Round (dist, 1);
-		t.text = a+"/Km";
+		double rounded = System.Math.Round (dist, 1);
+		t.text = rounded+"/Km";
 		// This compares the unrounded distance, so exactly 300 already counts as escaping.
 		if (dist>=300) {
 			check = 1;
