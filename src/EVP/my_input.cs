@@ -19,12 +19,10 @@ namespace EVP
 
         public static bool slowTimeMode;
 
-        public 
-
-void  SlowMotion ()
-	{
-slowTimeMode = true;
-	}
+        public void SlowMotion()
+        {
+            slowTimeMode = true;
+        }
 
         public void NormalSpeed()
         {
